@@ -142,6 +142,7 @@ namespace ZaldeRen
             Label1.Size = new Size(1059, 62);
             Label1.TabIndex = 4;
             Label1.TextAlign = ContentAlignment.MiddleRight;
+            Label1.Click += new EventHandler(Label1_Click);
             // 
             // SOLMEREN_Label
             // 
@@ -325,6 +326,7 @@ namespace ZaldeRen
             Action_Install_RadioButton.TabStop = true;
             Action_Install_RadioButton.Text = "Install";
             Action_Install_RadioButton.UseVisualStyleBackColor = true;
+            Action_Install_RadioButton.CheckedChanged += new EventHandler(Action_Install_RadioButton_CheckedChanged);
             // 
             // Action_List_Missing_RadioButton
             // 
@@ -375,6 +377,7 @@ namespace ZaldeRen
             Reboot_NumericUpDown.Size = new Size(45, 20);
             Reboot_NumericUpDown.TabIndex = 5;
             Reboot_NumericUpDown.TextAlign = HorizontalAlignment.Center;
+            Reboot_NumericUpDown.ValueChanged += new EventHandler(Reboot_NumericUpDown_ValueChanged);
             // 
             // GroupBox5
             // 
@@ -494,6 +497,7 @@ namespace ZaldeRen
             Recommended_Categories_Button.TabIndex = 14;
             Recommended_Categories_Button.Text = "Select Recommended Categories";
             Recommended_Categories_Button.UseVisualStyleBackColor = false;
+            Recommended_Categories_Button.Click += new EventHandler(Recommended_Categories_Button_Click);
             // 
             // All_Categories_Button
             // 
@@ -504,6 +508,7 @@ namespace ZaldeRen
             All_Categories_Button.TabIndex = 13;
             All_Categories_Button.Text = "Select ALL except Update Assistant";
             All_Categories_Button.UseVisualStyleBackColor = false;
+            All_Categories_Button.Click += new EventHandler(All_Categories_Button_Click);
             // 
             // Date_TextBox
             // 
@@ -579,6 +584,7 @@ namespace ZaldeRen
             Categories_ListBox.Name = "Categories_ListBox";
             Categories_ListBox.Size = new Size(229, 199);
             Categories_ListBox.TabIndex = 0;
+            Categories_ListBox.SelectedIndexChanged += new EventHandler(Categories_ListBox_SelectedIndexChanged);
             // 
             // Update_Type_ListBox
             // 
@@ -590,6 +596,7 @@ namespace ZaldeRen
             Update_Type_ListBox.Name = "Update_Type_ListBox";
             Update_Type_ListBox.Size = new Size(229, 34);
             Update_Type_ListBox.TabIndex = 1;
+            Update_Type_ListBox.SelectedIndexChanged += new EventHandler(Update_Type_ListBox_SelectedIndexChanged);
             // 
             // GroupBox3
             // 
@@ -939,6 +946,7 @@ namespace ZaldeRen
             Client_This_Button.TabIndex = 0;
             Client_This_Button.Text = "This system";
             Client_This_Button.UseVisualStyleBackColor = true;
+            Client_This_Button.Click += new EventHandler(Client_This_Button_Click);
             // 
             // The_Selected_ContextMenu
             // 
@@ -1116,6 +1124,7 @@ namespace ZaldeRen
             Restart_PictureBox.SizeMode = PictureBoxSizeMode.Zoom;
             Restart_PictureBox.TabIndex = 16;
             Restart_PictureBox.TabStop = false;
+            Restart_PictureBox.Click += new EventHandler(RestartBox_Click);
             // 
             // Timer2
             // 
@@ -1174,5 +1183,100 @@ namespace ZaldeRen
             ResumeLayout(false);
         }
         #endregion
+
+        private System.ComponentModel.IContainer components;
+        internal System.Windows.Forms.Label Label1;
+        internal System.Windows.Forms.Label SOLMEREN_Label;
+        internal System.Windows.Forms.GroupBox GroupBox1;
+        internal System.Windows.Forms.GroupBox GroupBox10;
+        internal System.Windows.Forms.GroupBox GroupBox7;
+        internal System.Windows.Forms.RadioButton Exit_Shutdown_RadioButton;
+        internal System.Windows.Forms.RadioButton Exit_Hibernate_RadioButton;
+        internal System.Windows.Forms.RadioButton Exit_Logoff_RadioButton;
+        internal System.Windows.Forms.RadioButton Exit_Restart_RadioButton;
+        internal System.Windows.Forms.RadioButton Exit_Sleep_RadioButton;
+        internal System.Windows.Forms.RadioButton Exit_Nothing_RadioButton;
+        internal System.Windows.Forms.GroupBox GroupBox6;
+        internal System.Windows.Forms.RadioButton Action_Download_RadioButton;
+        internal System.Windows.Forms.RadioButton Action_List_All_RadioButton;
+        internal System.Windows.Forms.RadioButton Action_Uninstall_RadioButton;
+        internal System.Windows.Forms.RadioButton Action_Install_RadioButton;
+        internal System.Windows.Forms.RadioButton Action_List_Missing_RadioButton;
+        internal System.Windows.Forms.Label Label16;
+        internal System.Windows.Forms.Label Label5;
+        internal System.Windows.Forms.Label Label4;
+        internal System.Windows.Forms.NumericUpDown Reboot_NumericUpDown;
+        internal System.Windows.Forms.GroupBox GroupBox5;
+        internal System.Windows.Forms.TextBox WSUS_TargetGroup_TextBox;
+        internal System.Windows.Forms.Label WSUS_Groups_Label;
+        internal System.Windows.Forms.TextBox WSUS_TextBox;
+        internal System.Windows.Forms.RadioButton WSUS_RadioButton;
+        internal System.Windows.Forms.RadioButton WU_RadioButton;
+        internal System.Windows.Forms.Label Label3;
+        internal System.Windows.Forms.Label Label2;
+        internal System.Windows.Forms.GroupBox GroupBox2;
+        internal System.Windows.Forms.Button Recommended_Categories_Button;
+        internal System.Windows.Forms.Button All_Categories_Button;
+        internal System.Windows.Forms.TextBox Date_TextBox;
+        internal System.Windows.Forms.TextBox Title_TextBox;
+        internal System.Windows.Forms.Label Label18;
+        internal System.Windows.Forms.Label Label17;
+        internal System.Windows.Forms.TextBox KB_TextBox;
+        internal System.Windows.Forms.Label Label8;
+        internal System.Windows.Forms.Label Label7;
+        internal System.Windows.Forms.CheckedListBox Categories_ListBox;
+        internal System.Windows.Forms.CheckedListBox Update_Type_ListBox;
+        internal System.Windows.Forms.GroupBox GroupBox3;
+        internal System.Windows.Forms.ComboBox Mail_Server_ComboBox;
+        internal System.Windows.Forms.Button Mail_Test_Button;
+        internal System.Windows.Forms.GroupBox GroupBox9;
+        internal System.Windows.Forms.GroupBox GroupBox8;
+        internal System.Windows.Forms.RadioButton Log_Append_Radiobutton;
+        internal System.Windows.Forms.RadioButton Log_OverWrite_RadioButton;
+        internal System.Windows.Forms.TextBox Mail_To_TextBox;
+        internal System.Windows.Forms.Label Label21;
+        internal System.Windows.Forms.TextBox Mail_From_TextBox;
+        internal System.Windows.Forms.Label Label20;
+        internal System.Windows.Forms.TextBox Mail_Password_TextBox;
+        internal System.Windows.Forms.Label Label15;
+        internal System.Windows.Forms.TextBox Mail_UserName_TextBox;
+        internal System.Windows.Forms.Label Label14;
+        internal System.Windows.Forms.NumericUpDown Mail_ServerPort_NumericUpDown;
+        internal System.Windows.Forms.Label Label13;
+        internal System.Windows.Forms.Label Label12;
+        internal System.Windows.Forms.Label Label10;
+        internal System.Windows.Forms.TextBox LogFile_TextBox;
+        internal System.Windows.Forms.Label Label9;
+        internal System.Windows.Forms.Button NewVersion_Button;
+        internal System.Windows.Forms.GroupBox GroupBox4;
+        internal System.Windows.Forms.ListView The_Selected_ListView;
+        internal System.Windows.Forms.ImageList TrafficLight_ImageList;
+        internal System.Windows.Forms.Button Status_Button;
+        internal System.Windows.Forms.Button Clear_Button;
+        internal System.Windows.Forms.Button Execute_Button;
+        internal System.Windows.Forms.Button Exit_Button;
+        internal System.Windows.Forms.Button Client_Input_Button;
+        internal System.Windows.Forms.Button Client_This_Button;
+        internal System.Windows.Forms.ContextMenuStrip The_Selected_ContextMenu;
+        internal System.Windows.Forms.ToolStripMenuItem Clear;
+        internal System.Windows.Forms.ToolStripMenuItem Status;
+        internal System.Windows.Forms.ToolStripSeparator ToolStripSeparator1;
+        internal System.Windows.Forms.ToolStripMenuItem AdminShare;
+        internal System.Windows.Forms.ToolStripMenuItem ComputerManager;
+        internal System.Windows.Forms.ToolStripMenuItem RemoteCommandBtn;
+        internal System.Windows.Forms.ToolStripMenuItem RemoteDesktop;
+        internal System.Windows.Forms.ToolStripSeparator ToolStripSeparator2;
+        internal System.Windows.Forms.ToolStripMenuItem Reboot;
+        internal System.Windows.Forms.ToolStripMenuItem Shutdown;
+        internal System.Windows.Forms.GroupBox Output_GroupBox;
+        internal System.Windows.Forms.Panel Panel1;
+        internal System.Windows.Forms.PictureBox PictureBox3;
+        internal System.Windows.Forms.PictureBox PictureBox1;
+        internal System.Windows.Forms.PictureBox PictureBox2;
+        internal System.Windows.Forms.Label Label11;
+        internal System.Windows.Forms.OpenFileDialog OpenFileDialog;
+        internal System.Windows.Forms.Timer Timer1;
+        internal System.Windows.Forms.PictureBox Restart_PictureBox;
+        internal System.Windows.Forms.Timer Timer2;
     }
 }

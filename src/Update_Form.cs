@@ -1,7 +1,9 @@
 using System;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
+using System.Configuration;
 using System.Diagnostics;
+using System.Net.NetworkInformation;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -11,6 +13,16 @@ namespace ZaldeRen
 {
     public partial class Update_Form : Form
     {
+        // The cloud console's base address, this computer's domain and the enrolled tenant ("" until enrolled).
+        public static string The_URL = ConfigurationManager.AppSettings["The_URL"];
+        public static string My_DomainName = IPGlobalProperties.GetIPGlobalProperties().DomainName;
+        public static string Tenant_ID = Cloud.Get_Tenant_ID();
+
+        public Update_Form()
+        {
+            InitializeComponent();
+        }
+
         [DebuggerNonUserCode()]
         protected override void Dispose(bool disposing)
         {
@@ -181,13 +193,13 @@ namespace ZaldeRen
             foreach (object Item in Categories_ListBox.CheckedItems)
             {
                 i = checked(i + 1);
-                if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(Item, "Win 10 Feature Upgrades", false)))
+                if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(Item, "Win 10/11 Feature Upgrades", false)))
                 {
                     ii = i;
                 }
             }
 
-            // The same rule applies to "Win 10 Feature Upgrades". It is only checked when the
+            // The same rule applies to "Win 10/11 Feature Upgrades". It is only checked when the
             // Install button changes, not when categories change.
             if (ii >= 0 & Conversions.ToDouble(Reboot_NumericUpDown.Value) == 0d & Action_Install_RadioButton.Checked)
             {
@@ -296,6 +308,11 @@ namespace ZaldeRen
             GC.Collect();
             System.Threading.Thread.CurrentThread.Abort();
 
+        }
+
+        private void Client_This_Button_Click(object sender, EventArgs e)
+        {
+            The_Selected_Listview_Add(new ListViewItem(Environment.MachineName));
         }
 
         private void RestartBox_Click(object sender, EventArgs e)
