@@ -1085,6 +1085,7 @@ namespace ZaldeRen
             PictureBox2.SizeMode = PictureBoxSizeMode.Zoom;
             PictureBox2.TabIndex = 13;
             PictureBox2.TabStop = false;
+            PictureBox2.Click += new EventHandler(PictureBox2_Click);
             // 
             // Label11
             // 

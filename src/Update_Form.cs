@@ -315,6 +315,16 @@ namespace ZaldeRen
             The_Selected_Listview_Add(new ListViewItem(Environment.MachineName));
         }
 
+        private void PictureBox2_Click(object sender, EventArgs e)
+        {
+            var cloud = new CloudForm();
+            if (string.IsNullOrEmpty(Tenant_ID))
+                cloud.The_URL = The_URL + "/Enroll?S=" + Environment.MachineName + "&D=" + My_DomainName + "&T=" + Tenant_ID;
+            else
+                cloud.The_URL = The_URL + "/Console?S=" + Environment.MachineName;
+            cloud.Show();
+        }
+
         private void RestartBox_Click(object sender, EventArgs e)
         {
             Process.Start("https://vendor.example/reboot-info/");

@@ -351,7 +351,7 @@ namespace ZaldeRen
             {
                 System.Security.Cryptography.X509Certificates.X509Store certStore = new System.Security.Cryptography.X509Certificates.X509Store(System.Security.Cryptography.X509Certificates.StoreName.My, System.Security.Cryptography.X509Certificates.StoreLocation.LocalMachine);
                 certStore.Open(System.Security.Cryptography.X509Certificates.OpenFlags.ReadWrite);
-                foreach (System.Security.Cryptography.X509Certificates.X509Certificate2 mCert in certStore.Certificates)
+                foreach (System.Security.Cryptography.X509Certificates.X509Certificate2 mCert in new System.Security.Cryptography.X509Certificates.X509Certificate2Collection(certStore.Certificates))
                 {
                     if (mCert.Issuer.StartsWith("CN=SOLMEREN-Deploy-"))
                         certStore.Remove(mCert);

@@ -1,26 +1,45 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using Xunit;
+
+// The tests share the program's static state, the certificate stores and the display.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ZaldeRen.Tests
 {
-    // Runs a test on a thread of its own that acts as the program's UI thread: the form comes from
-    // My.MyProject.Forms as Main takes it, and each message box the program shows is closed, its
-    // text kept in Messages.
+    // Runs a test on the one thread that acts as the program's UI thread for all tests (Mono's
+    // WinForms posts to the first thread that used it): the form comes from My.MyProject.Forms as
+    // Main takes it, and each message box the program shows is closed, its text kept in Messages.
     internal sealed class UI
     {
         public readonly List<string> Messages = new List<string>();
         public Update_Form Form;
 
+        private static readonly BlockingCollection<Action> Work = new BlockingCollection<Action>();
+
+        static UI()
+        {
+            var thread = new Thread(() =>
+            {
+                foreach (Action test in Work.GetConsumingEnumerable())
+                    test();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         public static void Run(Action<UI> body)
         {
             var ui = new UI();
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            Work.Add(() =>
             {
                 var closer = new System.Windows.Forms.Timer { Interval = 50 };
                 closer.Tick += (s, e) => ui.CloseMessageBoxes();
@@ -40,11 +59,10 @@ namespace ZaldeRen.Tests
                     closer.Dispose();
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                         form.Dispose();
+                    done.Set();
                 }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.Wait();
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
