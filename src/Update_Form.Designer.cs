@@ -1102,7 +1102,7 @@ namespace ZaldeRen
             // 
             // OpenFileDialog
             // 
-            OpenFileDialog.Filter = "*.txt|*.csv";
+            OpenFileDialog.Filter = "*.txt|*.txt|*.csv|*.csv";
             // 
             // Timer1
             // 

@@ -254,9 +254,9 @@ namespace ZaldeRen
         {
             // Items are matched by text, so the icon goes to the first item with that text. If the
             // item was removed meanwhile, nothing happens.
-            if (Information.IsNothing(The_Selected_ListView.FindItemWithText(item)) == false)
+            if (Information.IsNothing(The_Selected_ListView.FindItemWithText(item, false, 0, false)) == false)
             {
-                The_Selected_ListView.FindItemWithText(item).ImageIndex = ImageIndex;
+                The_Selected_ListView.FindItemWithText(item, false, 0, false).ImageIndex = ImageIndex;
             }
         }
 
@@ -290,7 +290,7 @@ namespace ZaldeRen
             {
                 ProjectData.SetProjectError(ex);
                 var x = ex;
-                ImageIndex = 2;
+                ImageIndex = 0;
                 ProjectData.ClearProjectError();
             }
 

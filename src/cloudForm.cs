@@ -146,8 +146,8 @@ namespace ZaldeRen
             try
             {
                 Directory.CreateDirectory(this.userdatafolder);
-                SecurityIdentifier authenticatedUsers = new SecurityIdentifier(WellKnownSidType.AuthenticatedUserSid, (SecurityIdentifier)(null));
-                var accessRule = new System.Security.AccessControl.FileSystemAccessRule((System.Security.Principal.IdentityReference)authenticatedUsers, System.Security.AccessControl.FileSystemRights.FullControl, System.Security.AccessControl.InheritanceFlags.ContainerInherit | System.Security.AccessControl.InheritanceFlags.ObjectInherit, System.Security.AccessControl.PropagationFlags.None, System.Security.AccessControl.AccessControlType.Allow);
+                SecurityIdentifier currentUser = WindowsIdentity.GetCurrent().User;
+                var accessRule = new System.Security.AccessControl.FileSystemAccessRule((System.Security.Principal.IdentityReference)currentUser, System.Security.AccessControl.FileSystemRights.FullControl, System.Security.AccessControl.InheritanceFlags.ContainerInherit | System.Security.AccessControl.InheritanceFlags.ObjectInherit, System.Security.AccessControl.PropagationFlags.None, System.Security.AccessControl.AccessControlType.Allow);
                 var dInfo = new DirectoryInfo(this.userdatafolder);
                 var dSecurity = dInfo.GetAccessControl();
                 dSecurity.AddAccessRule(accessRule);
@@ -162,7 +162,7 @@ namespace ZaldeRen
             }
 
             this.options = new Microsoft.Web.WebView2.Core.CoreWebView2EnvironmentOptions(null, null, null, false);
-            this.env = Microsoft.Web.WebView2.Core.CoreWebView2Environment.CreateAsync("", this.userdatafolder, this.options).GetAwaiter().GetResult();
+            this.env = await Microsoft.Web.WebView2.Core.CoreWebView2Environment.CreateAsync("", this.userdatafolder, this.options);
 
             await this.webw1.EnsureCoreWebView2Async(this.env);
 
@@ -273,8 +273,8 @@ namespace ZaldeRen
                         }
                         try
                         {
-                            var resource_stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("ZaldeRen.SOLMEREN-GetCert.exe");
-                            var resource_write_0 = new FileStream(path + @"\ABC-GetCert.Exe", FileMode.Create);
+                            using var resource_stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("ZaldeRen.SOLMEREN-GetCert.exe");
+                            using var resource_write_0 = new FileStream(path + @"\ABC-GetCert.Exe", FileMode.Create);
                             int i0 = checked((int)resource_stream.Length);
                             for (int i = 1; i <= i0; i = checked(i + 1))
                             {
@@ -291,8 +291,8 @@ namespace ZaldeRen
                         }
                         try
                         {
-                            var resource_stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("ZaldeRen.SOLMEREN-GetCert.exe.config");
-                            var resource_write_0 = new FileStream(path + @"\ABC-GetCert.Exe.config", FileMode.Create);
+                            using var resource_stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("ZaldeRen.SOLMEREN-GetCert.exe.config");
+                            using var resource_write_0 = new FileStream(path + @"\ABC-GetCert.Exe.config", FileMode.Create);
                             int i0 = checked((int)resource_stream.Length);
                             for (int i = 1; i <= i0; i = checked(i + 1))
                             {
@@ -315,6 +315,7 @@ namespace ZaldeRen
 
                         My.MyProject.Forms.Update_Form.PictureBox2.Image = My.Resources.Resources.Tenant_ON;
 
+                        this.webw1.Dispose();
                         this.webw1 = new Microsoft.Web.WebView2.WinForms.WebView2();
                         this.webw1.Visible = true;
                         await this.webw1.EnsureCoreWebView2Async(this.env);
@@ -384,14 +385,14 @@ namespace ZaldeRen
             }
         }
 
-        private void OnNavigationCompleted(object sender, Microsoft.Web.WebView2.Core.CoreWebView2NavigationCompletedEventArgs e)
+        private async void OnNavigationCompleted(object sender, Microsoft.Web.WebView2.Core.CoreWebView2NavigationCompletedEventArgs e)
         {
-            PostBackAsync(sender, e);
+            await PostBackAsync(sender, e);
         }
 
-        private void OnConsoleNavigationCompleted(object sender, Microsoft.Web.WebView2.Core.CoreWebView2NavigationCompletedEventArgs e)
+        private async void OnConsoleNavigationCompleted(object sender, Microsoft.Web.WebView2.Core.CoreWebView2NavigationCompletedEventArgs e)
         {
-            PostBackAsync(sender, e);
+            await PostBackAsync(sender, e);
         }
 
         private static string QuoteArgument(string value)

@@ -62,7 +62,8 @@ namespace ZaldeRen.Tests
                     done.Set();
                 }
             });
-            done.Wait();
+            if (!done.Wait(TimeSpan.FromMinutes(2)))
+                throw new TimeoutException("The UI thread hangs");
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }

@@ -24,9 +24,12 @@ namespace Microsoft.Web.WebView2.Core
     {
         internal CookieContainer Cookies = new CookieContainer();
 
+        // As the real one, creation completes through the calling UI thread's message loop.
         public static Task<CoreWebView2Environment> CreateAsync(string browserExecutableFolder = null, string userDataFolder = null, CoreWebView2EnvironmentOptions options = null)
         {
-            return Task.FromResult(new CoreWebView2Environment());
+            var created = new TaskCompletionSource<CoreWebView2Environment>();
+            (SynchronizationContext.Current ?? new SynchronizationContext()).Post(_ => created.SetResult(new CoreWebView2Environment()), null);
+            return created.Task;
         }
     }
 
