@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -136,7 +135,7 @@ namespace ZaldeRen
             // 
             Label1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             Label1.BackColor = SystemColors.GradientActiveCaption;
-            Label1.Font = new Font("Microsoft Sans Serif", 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label1.Font = new Font("Microsoft Sans Serif", 9.0f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label1.Location = new Point(-1, 0);
             Label1.Name = "Label1";
             Label1.Size = new Size(1059, 62);
@@ -148,7 +147,7 @@ namespace ZaldeRen
             // 
             SOLMEREN_Label.BackColor = SystemColors.GradientActiveCaption;
             SOLMEREN_Label.Cursor = Cursors.Hand;
-            SOLMEREN_Label.Font = new Font("Microsoft Sans Serif", 20.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            SOLMEREN_Label.Font = new Font("Microsoft Sans Serif", 20.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             SOLMEREN_Label.Location = new Point(71, 10);
             SOLMEREN_Label.Name = "SOLMEREN_Label";
             SOLMEREN_Label.RightToLeft = RightToLeft.Yes;
@@ -170,7 +169,7 @@ namespace ZaldeRen
             GroupBox1.Controls.Add(GroupBox5);
             GroupBox1.Controls.Add(Label3);
             GroupBox1.Controls.Add(Label2);
-            GroupBox1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, Conversions.ToByte(0));
+            GroupBox1.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             GroupBox1.Location = new Point(13, 65);
             GroupBox1.Name = "GroupBox1";
             GroupBox1.Size = new Size(340, 277);
@@ -180,7 +179,7 @@ namespace ZaldeRen
             // 
             // GroupBox10
             // 
-            GroupBox10.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            GroupBox10.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             GroupBox10.Location = new Point(0, 104);
             GroupBox10.Name = "GroupBox10";
             GroupBox10.Size = new Size(340, 2);
@@ -195,7 +194,7 @@ namespace ZaldeRen
             GroupBox7.Controls.Add(Exit_Restart_RadioButton);
             GroupBox7.Controls.Add(Exit_Sleep_RadioButton);
             GroupBox7.Controls.Add(Exit_Nothing_RadioButton);
-            GroupBox7.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            GroupBox7.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             GroupBox7.ForeColor = Color.Black;
             GroupBox7.Location = new Point(105, 213);
             GroupBox7.Name = "GroupBox7";
@@ -276,7 +275,7 @@ namespace ZaldeRen
             GroupBox6.Controls.Add(Action_Uninstall_RadioButton);
             GroupBox6.Controls.Add(Action_Install_RadioButton);
             GroupBox6.Controls.Add(Action_List_Missing_RadioButton);
-            GroupBox6.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            GroupBox6.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             GroupBox6.Location = new Point(105, 117);
             GroupBox6.Name = "GroupBox6";
             GroupBox6.Size = new Size(229, 55);
@@ -342,7 +341,7 @@ namespace ZaldeRen
             // Label16
             // 
             Label16.AutoSize = true;
-            Label16.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label16.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label16.Location = new Point(18, 227);
             Label16.Name = "Label16";
             Label16.Size = new Size(57, 13);
@@ -352,7 +351,7 @@ namespace ZaldeRen
             // Label5
             // 
             Label5.AutoSize = true;
-            Label5.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label5.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label5.Location = new Point(18, 33);
             Label5.Name = "Label5";
             Label5.Size = new Size(77, 13);
@@ -362,7 +361,7 @@ namespace ZaldeRen
             // Label4
             // 
             Label4.AutoSize = true;
-            Label4.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label4.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label4.Location = new Point(157, 187);
             Label4.Name = "Label4";
             Label4.Size = new Size(87, 13);
@@ -371,7 +370,7 @@ namespace ZaldeRen
             // 
             // Reboot_NumericUpDown
             // 
-            Reboot_NumericUpDown.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Reboot_NumericUpDown.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Reboot_NumericUpDown.Location = new Point(105, 184);
             Reboot_NumericUpDown.Name = "Reboot_NumericUpDown";
             Reboot_NumericUpDown.Size = new Size(45, 20);
@@ -395,7 +394,7 @@ namespace ZaldeRen
             // 
             // WSUS_TargetGroup_TextBox
             // 
-            WSUS_TargetGroup_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            WSUS_TargetGroup_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             WSUS_TargetGroup_TextBox.Location = new Point(74, 55);
             WSUS_TargetGroup_TextBox.Name = "WSUS_TargetGroup_TextBox";
             WSUS_TargetGroup_TextBox.Size = new Size(149, 20);
@@ -406,7 +405,7 @@ namespace ZaldeRen
             // 
             WSUS_Groups_Label.AutoSize = true;
             WSUS_Groups_Label.Enabled = false;
-            WSUS_Groups_Label.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            WSUS_Groups_Label.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             WSUS_Groups_Label.Location = new Point(22, 52);
             WSUS_Groups_Label.Name = "WSUS_Groups_Label";
             WSUS_Groups_Label.Size = new Size(40, 26);
@@ -415,7 +414,7 @@ namespace ZaldeRen
             // 
             // WSUS_TextBox
             // 
-            WSUS_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            WSUS_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             WSUS_TextBox.Location = new Point(74, 28);
             WSUS_TextBox.Name = "WSUS_TextBox";
             WSUS_TextBox.Size = new Size(149, 20);
@@ -449,7 +448,7 @@ namespace ZaldeRen
             // Label3
             // 
             Label3.AutoSize = true;
-            Label3.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label3.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label3.Location = new Point(18, 187);
             Label3.Name = "Label3";
             Label3.Size = new Size(81, 13);
@@ -459,7 +458,7 @@ namespace ZaldeRen
             // Label2
             // 
             Label2.AutoSize = true;
-            Label2.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label2.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label2.Location = new Point(18, 129);
             Label2.Name = "Label2";
             Label2.Size = new Size(37, 13);
@@ -480,7 +479,7 @@ namespace ZaldeRen
             GroupBox2.Controls.Add(Label7);
             GroupBox2.Controls.Add(Categories_ListBox);
             GroupBox2.Controls.Add(Update_Type_ListBox);
-            GroupBox2.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, Conversions.ToByte(0));
+            GroupBox2.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             GroupBox2.Location = new Point(13, 348);
             GroupBox2.Name = "GroupBox2";
             GroupBox2.Size = new Size(340, 348);
@@ -490,7 +489,7 @@ namespace ZaldeRen
             // 
             // Recommended_Categories_Button
             // 
-            Recommended_Categories_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Recommended_Categories_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Recommended_Categories_Button.Location = new Point(9, 22);
             Recommended_Categories_Button.Name = "Recommended_Categories_Button";
             Recommended_Categories_Button.Size = new Size(90, 52);
@@ -501,7 +500,7 @@ namespace ZaldeRen
             // 
             // All_Categories_Button
             // 
-            All_Categories_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            All_Categories_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             All_Categories_Button.Location = new Point(9, 80);
             All_Categories_Button.Name = "All_Categories_Button";
             All_Categories_Button.Size = new Size(90, 60);
@@ -512,7 +511,7 @@ namespace ZaldeRen
             // 
             // Date_TextBox
             // 
-            Date_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Date_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Date_TextBox.Location = new Point(105, 319);
             Date_TextBox.Name = "Date_TextBox";
             Date_TextBox.Size = new Size(229, 20);
@@ -520,7 +519,7 @@ namespace ZaldeRen
             // 
             // Title_TextBox
             // 
-            Title_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Title_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Title_TextBox.Location = new Point(105, 293);
             Title_TextBox.Name = "Title_TextBox";
             Title_TextBox.Size = new Size(229, 20);
@@ -529,7 +528,7 @@ namespace ZaldeRen
             // Label18
             // 
             Label18.AutoSize = true;
-            Label18.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label18.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label18.Location = new Point(18, 296);
             Label18.Name = "Label18";
             Label18.Size = new Size(27, 13);
@@ -539,7 +538,7 @@ namespace ZaldeRen
             // Label17
             // 
             Label17.AutoSize = true;
-            Label17.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label17.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label17.Location = new Point(18, 322);
             Label17.Name = "Label17";
             Label17.Size = new Size(63, 13);
@@ -548,7 +547,7 @@ namespace ZaldeRen
             // 
             // KB_TextBox
             // 
-            KB_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            KB_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             KB_TextBox.Location = new Point(105, 267);
             KB_TextBox.Name = "KB_TextBox";
             KB_TextBox.Size = new Size(229, 20);
@@ -557,7 +556,7 @@ namespace ZaldeRen
             // Label8
             // 
             Label8.AutoSize = true;
-            Label8.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label8.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label8.Location = new Point(18, 267);
             Label8.Name = "Label8";
             Label8.Size = new Size(53, 13);
@@ -567,7 +566,7 @@ namespace ZaldeRen
             // Label7
             // 
             Label7.AutoSize = true;
-            Label7.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label7.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label7.Location = new Point(18, 236);
             Label7.Name = "Label7";
             Label7.Size = new Size(69, 13);
@@ -577,7 +576,7 @@ namespace ZaldeRen
             // Categories_ListBox
             // 
             Categories_ListBox.CheckOnClick = true;
-            Categories_ListBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Categories_ListBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Categories_ListBox.FormattingEnabled = true;
             Categories_ListBox.Items.AddRange(new object[] { "ALL", "Critical Updates", "Definition Updates", "Developer Kits", "Feature Packs", "Security Updates", "Service Packs", "Tools", "Updates", "Update Rollups", "Win 10/11 Feature Upgrades", "Win 10 Update Assistant", "Win 11 Update Assistant" });
             Categories_ListBox.Location = new Point(105, 22);
@@ -589,7 +588,7 @@ namespace ZaldeRen
             // Update_Type_ListBox
             // 
             Update_Type_ListBox.CheckOnClick = true;
-            Update_Type_ListBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Update_Type_ListBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Update_Type_ListBox.FormattingEnabled = true;
             Update_Type_ListBox.Items.AddRange(new object[] { "Driver", "Software" });
             Update_Type_ListBox.Location = new Point(105, 227);
@@ -618,7 +617,7 @@ namespace ZaldeRen
             GroupBox3.Controls.Add(Label10);
             GroupBox3.Controls.Add(LogFile_TextBox);
             GroupBox3.Controls.Add(Label9);
-            GroupBox3.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, Conversions.ToByte(0));
+            GroupBox3.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             GroupBox3.Location = new Point(359, 65);
             GroupBox3.Name = "GroupBox3";
             GroupBox3.Size = new Size(340, 277);
@@ -628,7 +627,7 @@ namespace ZaldeRen
             // 
             // Mail_Server_ComboBox
             // 
-            Mail_Server_ComboBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Mail_Server_ComboBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Mail_Server_ComboBox.FormattingEnabled = true;
             Mail_Server_ComboBox.Location = new Point(138, 169);
             Mail_Server_ComboBox.Name = "Mail_Server_ComboBox";
@@ -640,7 +639,7 @@ namespace ZaldeRen
             // 
             Mail_Test_Button.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             Mail_Test_Button.Enabled = false;
-            Mail_Test_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Mail_Test_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Mail_Test_Button.Location = new Point(233, 195);
             Mail_Test_Button.Name = "Mail_Test_Button";
             Mail_Test_Button.Size = new Size(100, 23);
@@ -650,7 +649,7 @@ namespace ZaldeRen
             // 
             // GroupBox9
             // 
-            GroupBox9.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            GroupBox9.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             GroupBox9.Location = new Point(0, 104);
             GroupBox9.Name = "GroupBox9";
             GroupBox9.Size = new Size(340, 2);
@@ -662,7 +661,7 @@ namespace ZaldeRen
             GroupBox8.BackColor = SystemColors.ControlLightLight;
             GroupBox8.Controls.Add(Log_Append_Radiobutton);
             GroupBox8.Controls.Add(Log_OverWrite_RadioButton);
-            GroupBox8.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            GroupBox8.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             GroupBox8.Location = new Point(138, 55);
             GroupBox8.Name = "GroupBox8";
             GroupBox8.Size = new Size(195, 35);
@@ -672,7 +671,7 @@ namespace ZaldeRen
             // Log_Append_Radiobutton
             // 
             Log_Append_Radiobutton.AutoSize = true;
-            Log_Append_Radiobutton.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Log_Append_Radiobutton.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Log_Append_Radiobutton.Location = new Point(95, 11);
             Log_Append_Radiobutton.Name = "Log_Append_Radiobutton";
             Log_Append_Radiobutton.Size = new Size(62, 17);
@@ -684,7 +683,7 @@ namespace ZaldeRen
             // Log_OverWrite_RadioButton
             // 
             Log_OverWrite_RadioButton.AutoSize = true;
-            Log_OverWrite_RadioButton.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Log_OverWrite_RadioButton.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Log_OverWrite_RadioButton.Location = new Point(6, 11);
             Log_OverWrite_RadioButton.Name = "Log_OverWrite_RadioButton";
             Log_OverWrite_RadioButton.Size = new Size(70, 17);
@@ -695,7 +694,7 @@ namespace ZaldeRen
             // 
             // Mail_To_TextBox
             // 
-            Mail_To_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Mail_To_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Mail_To_TextBox.Location = new Point(138, 143);
             Mail_To_TextBox.Name = "Mail_To_TextBox";
             Mail_To_TextBox.Size = new Size(195, 20);
@@ -704,7 +703,7 @@ namespace ZaldeRen
             // Label21
             // 
             Label21.AutoSize = true;
-            Label21.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label21.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label21.Location = new Point(21, 146);
             Label21.Name = "Label21";
             Label21.Size = new Size(38, 13);
@@ -713,7 +712,7 @@ namespace ZaldeRen
             // 
             // Mail_From_TextBox
             // 
-            Mail_From_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Mail_From_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Mail_From_TextBox.Location = new Point(138, 117);
             Mail_From_TextBox.Name = "Mail_From_TextBox";
             Mail_From_TextBox.Size = new Size(195, 20);
@@ -722,7 +721,7 @@ namespace ZaldeRen
             // Label20
             // 
             Label20.AutoSize = true;
-            Label20.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label20.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label20.Location = new Point(21, 121);
             Label20.Name = "Label20";
             Label20.Size = new Size(49, 13);
@@ -731,7 +730,7 @@ namespace ZaldeRen
             // 
             // Mail_Password_TextBox
             // 
-            Mail_Password_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Mail_Password_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Mail_Password_TextBox.Location = new Point(138, 248);
             Mail_Password_TextBox.Name = "Mail_Password_TextBox";
             Mail_Password_TextBox.PasswordChar = '*';
@@ -742,7 +741,7 @@ namespace ZaldeRen
             // Label15
             // 
             Label15.AutoSize = true;
-            Label15.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label15.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label15.Location = new Point(21, 251);
             Label15.Name = "Label15";
             Label15.Size = new Size(109, 13);
@@ -751,7 +750,7 @@ namespace ZaldeRen
             // 
             // Mail_UserName_TextBox
             // 
-            Mail_UserName_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Mail_UserName_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Mail_UserName_TextBox.Location = new Point(138, 222);
             Mail_UserName_TextBox.Name = "Mail_UserName_TextBox";
             Mail_UserName_TextBox.Size = new Size(195, 20);
@@ -760,7 +759,7 @@ namespace ZaldeRen
             // Label14
             // 
             Label14.AutoSize = true;
-            Label14.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label14.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label14.Location = new Point(21, 225);
             Label14.Name = "Label14";
             Label14.Size = new Size(111, 13);
@@ -769,7 +768,7 @@ namespace ZaldeRen
             // 
             // Mail_ServerPort_NumericUpDown
             // 
-            Mail_ServerPort_NumericUpDown.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Mail_ServerPort_NumericUpDown.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Mail_ServerPort_NumericUpDown.Location = new Point(138, 196);
             Mail_ServerPort_NumericUpDown.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
             Mail_ServerPort_NumericUpDown.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
@@ -782,7 +781,7 @@ namespace ZaldeRen
             // Label13
             // 
             Label13.AutoSize = true;
-            Label13.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label13.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label13.Location = new Point(21, 198);
             Label13.Name = "Label13";
             Label13.Size = new Size(91, 13);
@@ -792,7 +791,7 @@ namespace ZaldeRen
             // Label12
             // 
             Label12.AutoSize = true;
-            Label12.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label12.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label12.Location = new Point(21, 172);
             Label12.Name = "Label12";
             Label12.Size = new Size(60, 13);
@@ -802,7 +801,7 @@ namespace ZaldeRen
             // Label10
             // 
             Label10.AutoSize = true;
-            Label10.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label10.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label10.Location = new Point(21, 68);
             Label10.Name = "Label10";
             Label10.Size = new Size(79, 13);
@@ -811,7 +810,7 @@ namespace ZaldeRen
             // 
             // LogFile_TextBox
             // 
-            LogFile_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            LogFile_TextBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             LogFile_TextBox.Location = new Point(138, 30);
             LogFile_TextBox.Name = "LogFile_TextBox";
             LogFile_TextBox.Size = new Size(195, 20);
@@ -821,7 +820,7 @@ namespace ZaldeRen
             // Label9
             // 
             Label9.AutoSize = true;
-            Label9.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label9.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label9.Location = new Point(21, 33);
             Label9.Name = "Label9";
             Label9.Size = new Size(44, 13);
@@ -847,7 +846,7 @@ namespace ZaldeRen
             GroupBox4.Controls.Add(Status_Button);
             GroupBox4.Controls.Add(Clear_Button);
             GroupBox4.Controls.Add(Execute_Button);
-            GroupBox4.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, Conversions.ToByte(0));
+            GroupBox4.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             GroupBox4.Location = new Point(359, 348);
             GroupBox4.Name = "GroupBox4";
             GroupBox4.Size = new Size(340, 348);
@@ -858,7 +857,7 @@ namespace ZaldeRen
             // The_Selected_ListView
             // 
             The_Selected_ListView.Activation = ItemActivation.OneClick;
-            The_Selected_ListView.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            The_Selected_ListView.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             The_Selected_ListView.GridLines = true;
             The_Selected_ListView.HideSelection = false;
             The_Selected_ListView.LargeImageList = TrafficLight_ImageList;
@@ -883,7 +882,7 @@ namespace ZaldeRen
             // 
             Status_Button.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             Status_Button.Enabled = false;
-            Status_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Status_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Status_Button.Location = new Point(118, 319);
             Status_Button.Name = "Status_Button";
             Status_Button.Size = new Size(105, 23);
@@ -894,7 +893,7 @@ namespace ZaldeRen
             // Clear_Button
             // 
             Clear_Button.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            Clear_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Clear_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Clear_Button.Location = new Point(229, 319);
             Clear_Button.Name = "Clear_Button";
             Clear_Button.Size = new Size(105, 23);
@@ -905,7 +904,7 @@ namespace ZaldeRen
             // Execute_Button
             // 
             Execute_Button.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            Execute_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Execute_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Execute_Button.Location = new Point(6, 319);
             Execute_Button.Name = "Execute_Button";
             Execute_Button.Size = new Size(105, 23);
@@ -917,7 +916,7 @@ namespace ZaldeRen
             // 
             Exit_Button.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             Exit_Button.DialogResult = DialogResult.Cancel;
-            Exit_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Exit_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Exit_Button.Location = new Point(225, 9);
             Exit_Button.Name = "Exit_Button";
             Exit_Button.Size = new Size(105, 23);
@@ -928,7 +927,7 @@ namespace ZaldeRen
             // Client_Input_Button
             // 
             Client_Input_Button.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            Client_Input_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Client_Input_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Client_Input_Button.Location = new Point(3, 9);
             Client_Input_Button.Name = "Client_Input_Button";
             Client_Input_Button.Size = new Size(105, 23);
@@ -939,7 +938,7 @@ namespace ZaldeRen
             // Client_This_Button
             // 
             Client_This_Button.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            Client_This_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Client_This_Button.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Client_This_Button.Location = new Point(114, 9);
             Client_This_Button.Name = "Client_This_Button";
             Client_This_Button.Size = new Size(105, 23);
@@ -1027,7 +1026,7 @@ namespace ZaldeRen
             Output_GroupBox.BackColor = SystemColors.ControlLightLight;
             Output_GroupBox.Controls.Add(Panel1);
             Output_GroupBox.Controls.Add(PictureBox3);
-            Output_GroupBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, Conversions.ToByte(0));
+            Output_GroupBox.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             Output_GroupBox.Location = new Point(705, 64);
             Output_GroupBox.Name = "Output_GroupBox";
             Output_GroupBox.Size = new Size(340, 632);
@@ -1091,7 +1090,7 @@ namespace ZaldeRen
             // 
             Label11.BackColor = SystemColors.GradientActiveCaption;
             Label11.Cursor = Cursors.Hand;
-            Label11.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            Label11.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             Label11.Location = new Point(73, 38);
             Label11.Name = "Label11";
             Label11.RightToLeft = RightToLeft.Yes;
