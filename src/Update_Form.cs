@@ -5,7 +5,6 @@ using System.Configuration;
 using System.Diagnostics;
 using System.Net.NetworkInformation;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using ZaldeRen;
 
@@ -40,22 +39,19 @@ namespace ZaldeRen
         private void Categories_ListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             int i = -1, ii = -1;
-            string dummy;
-            dummy = Conversions.ToString(NewLateBinding.LateGet(sender, null, "selecteditem", new object[] { }, null, null, null));
 
             // All categories checken
             bool bALL = false;
             foreach (object x in Categories_ListBox.CheckedItems)
             {
-                if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(RuntimeHelpers.GetObjectValue(x), "ALL", false)))
+                if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(x, "ALL", false)))
                     bALL = true;
             }
             // "ALL" checks every category except the two Update Assistants, which must always be
             // chosen on their own.
             if (bALL)
             {
-                var loopTo = checked(Categories_ListBox.Items.Count - 1);
-                for (i = 0; i <= loopTo; i = checked(i + 1))
+                for (i = 0; i <= Categories_ListBox.Items.Count - 1; i = checked(i + 1))
                 {
                     if (Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(Categories_ListBox.Items[i], "Win 10 Update Assistant", false), Operators.CompareObjectNotEqual(Categories_ListBox.Items[i], "Win 11 Update Assistant", false))))
                         Categories_ListBox.SetItemChecked(i, true);
@@ -81,8 +77,7 @@ namespace ZaldeRen
 
             {
                 // for XXX Update Assistant you cannot select other
-                var loopTo2 = checked(Categories_ListBox.Items.Count - 1);
-                for (i = 0; i <= loopTo2; i = checked(i + 1))
+                for (i = 0; i <= Categories_ListBox.Items.Count - 1; i = checked(i + 1))
                 {
                     // Kontrolle ob mehr als eins selected
                     if (Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(Categories_ListBox.Items[i], "Win 10 Update Assistant", false), Operators.CompareObjectEqual(Categories_ListBox.Items[i], "Win 11 Update Assistant", false))))
@@ -109,7 +104,7 @@ namespace ZaldeRen
             }
             // Install with zero reboots is refused while an Assistant is checked. The count is
             // raised to 1, and a count that is already non-zero is left alone.
-            if (iii >= 0 & Conversions.ToDouble(Reboot_NumericUpDown.Value) == 0d & Action_Install_RadioButton.Checked)
+            if (iii >= 0 & Reboot_NumericUpDown.Value == 0m & Action_Install_RadioButton.Checked)
             {
                 // Updateassictant
                 Reboot_NumericUpDown.Value = 1m;
@@ -123,8 +118,7 @@ namespace ZaldeRen
 
             int i;
 
-            var loopTo = checked(Categories_ListBox.Items.Count - 1);
-            for (i = 0; i <= loopTo; i = checked(i + 1))
+            for (i = 0; i <= Categories_ListBox.Items.Count - 1; i = checked(i + 1))
             {
                 if (Conversions.ToBoolean(Operators.AndObject(Operators.CompareObjectNotEqual(Categories_ListBox.Items[i], "Win 10 Update Assistant", false), Operators.CompareObjectNotEqual(Categories_ListBox.Items[i], "Win 11 Update Assistant", false))))
                 {
@@ -148,8 +142,7 @@ namespace ZaldeRen
             // Select all "Recommended" Categories only  beside the WIN10/WIN11 Update Assitants
 
             int i;
-            var loopTo = checked(Categories_ListBox.Items.Count - 1);
-            for (i = 0; i <= loopTo; i = checked(i + 1))
+            for (i = 0; i <= Categories_ListBox.Items.Count - 1; i = checked(i + 1))
             {
                 // Every item is unchecked first, so the preset replaces the earlier selection
                 // instead of adding to it.
@@ -179,7 +172,7 @@ namespace ZaldeRen
             // auf schwarz
 
             // In case to avoid 0 (zero) if reboot/shutdown is wanted
-            if (decimal.Compare(Reboot_NumericUpDown.Value, decimal.Zero) != 0)
+            if (Reboot_NumericUpDown.Value != 0m)
                 Label3.ForeColor = Color.Red;
             else
                 Label3.ForeColor = Color.Black;
@@ -201,7 +194,7 @@ namespace ZaldeRen
 
             // The same rule applies to "Win 10/11 Feature Upgrades". It is only checked when the
             // Install button changes, not when categories change.
-            if (ii >= 0 & Conversions.ToDouble(Reboot_NumericUpDown.Value) == 0d & Action_Install_RadioButton.Checked)
+            if (ii >= 0 & Reboot_NumericUpDown.Value == 0m & Action_Install_RadioButton.Checked)
             {
                 // Updateassictant
                 Reboot_NumericUpDown.Value = 1m;
@@ -289,7 +282,6 @@ namespace ZaldeRen
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var x = ex;
                 ImageIndex = 0;
                 ProjectData.ClearProjectError();
             }
