@@ -38,7 +38,7 @@ namespace ZaldeRen
 
         private void Categories_ListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int i = -1, ii = -1;
+            int i = -1, position = -1;
 
             // All categories checken
             bool bALL = false;
@@ -65,15 +65,15 @@ namespace ZaldeRen
             }
 
             // Kann nur entweder oder
-            int w10 = 0;
+            int assistants = 0;
             foreach (object Item in Categories_ListBox.CheckedItems)
             {
                 // Kontrolle ob mehr als eins selected
                 if (Conversions.ToBoolean(Operators.OrObject(Operators.CompareObjectEqual(Item, "Win 10 Update Assistant", false), Operators.CompareObjectEqual(Item, "Win 11 Update Assistant", false))))
-                    w10 = checked(w10 + 1);
+                    assistants = checked(assistants + 1);
             }
             // If both Assistants are checked, both are cleared, not just the one clicked last.
-            if (w10 > 1)
+            if (assistants > 1)
 
             {
                 // for XXX Update Assistant you cannot select other
@@ -90,21 +90,21 @@ namespace ZaldeRen
             }
 
             // Forces Reboot counter OVER ZERO for Update ass.
-            ii = -1;
-            int iii = -1;
-            // After the loop, iii is the position of the last checked Assistant among the checked
-            // items, or -1 if none is checked. Only whether it is zero or more matters.
+            position = -1;
+            int assistantPosition = -1;
+            // After the loop, assistantPosition is the position of the last checked Assistant among the
+            // checked items, or -1 if none is checked. Only whether it is zero or more matters.
             foreach (object Item in Categories_ListBox.CheckedItems)
             {
-                ii = checked(ii + 1);
+                position = checked(position + 1);
                 if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(Item, null, "trim", new object[] { }, null, null, null), "Win 10 Update Assistant", false)))
-                    iii = ii;
+                    assistantPosition = position;
                 if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(Item, null, "trim", new object[] { }, null, null, null), "Win 11 Update Assistant", false)))
-                    iii = ii;
+                    assistantPosition = position;
             }
             // Install with zero reboots is refused while an Assistant is checked. The count is
             // raised to 1, and a count that is already non-zero is left alone.
-            if (iii >= 0 & Reboot_NumericUpDown.Value == 0m & Action_Install_RadioButton.Checked)
+            if (assistantPosition >= 0 & Reboot_NumericUpDown.Value == 0m & Action_Install_RadioButton.Checked)
             {
                 // Updateassictant
                 Reboot_NumericUpDown.Value = 1m;
@@ -180,21 +180,21 @@ namespace ZaldeRen
 
         private void Action_Install_RadioButton_CheckedChanged(object sender, EventArgs e)
         {
-            int i = -1, ii = -1;
+            int position = -1, upgradePosition = -1;
 
             // Categories "hochzählen"
             foreach (object Item in Categories_ListBox.CheckedItems)
             {
-                i = checked(i + 1);
+                position = checked(position + 1);
                 if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(Item, "Win 10/11 Feature Upgrades", false)))
                 {
-                    ii = i;
+                    upgradePosition = position;
                 }
             }
 
             // The same rule applies to "Win 10/11 Feature Upgrades". It is only checked when the
             // Install button changes, not when categories change.
-            if (ii >= 0 & Reboot_NumericUpDown.Value == 0m & Action_Install_RadioButton.Checked)
+            if (upgradePosition >= 0 & Reboot_NumericUpDown.Value == 0m & Action_Install_RadioButton.Checked)
             {
                 // Updateassictant
                 Reboot_NumericUpDown.Value = 1m;
@@ -237,7 +237,7 @@ namespace ZaldeRen
 
             // Each added machine gets its own background thread, so pinging never blocks the form,
             // and these threads do not keep the process alive on exit.
-            var newThread = new System.Threading.Thread((object a0) => Do_Ping(Conversions.ToString(a0))) { IsBackground = true };
+            var newThread = new System.Threading.Thread((object machine) => Do_Ping(Conversions.ToString(machine))) { IsBackground = true };
 
             newThread.Start(Item.Text);
         }
@@ -258,19 +258,19 @@ namespace ZaldeRen
             int ImageIndex = 1;            // IMG? Mache Fragezeichen sichtbar 
             try
             {
-                int cpOk = 0;
-                string iii;
-                iii = "";
+                int attempts = 0;
+                string reply;
+                reply = "";
                 // Pings up to 5 times and stops at the first reply that starts with "Success", so
                 // a machine that answers late still counts as reachable.
-                while (!(iii.StartsWith("Success") | cpOk == 5)) // max 5 x Versuche machen
+                while (!(reply.StartsWith("Success") | attempts == 5)) // max 5 x Versuche machen
                 {
-                    iii = Tools.PingTest(item);
-                    cpOk = checked(cpOk + 1);
+                    reply = Tools.PingTest(item);
+                    attempts = checked(attempts + 1);
                 }
                 // Only the last reply decides the icon: index 2 if it starts with "Success",
                 // otherwise index 0.
-                if (iii.StartsWith("Success"))
+                if (reply.StartsWith("Success"))
                 {
                     ImageIndex = 2;
                 }
@@ -289,7 +289,7 @@ namespace ZaldeRen
             // This runs on the ping worker thread, so the icon change has to be marshalled to the
             // UI thread.
             if (InvokeRequired)
-                Invoke(new DoStuffDelegate(Set_Ping), new object[] { item, ImageIndex });
+                Invoke(new Set_Ping_Delegate(Set_Ping), new object[] { item, ImageIndex });
             else
                 Set_Ping(item, ImageIndex);
 
@@ -327,6 +327,6 @@ namespace ZaldeRen
         }
 
 
-        private delegate void DoStuffDelegate(string item, int ImageIndex);
+        private delegate void Set_Ping_Delegate(string item, int ImageIndex);
     }
 }
