@@ -147,17 +147,16 @@ namespace ZaldeRen
             {
                 Directory.CreateDirectory(this.userdatafolder);
                 SecurityIdentifier currentUser = WindowsIdentity.GetCurrent().User;
-                var accessRule = new System.Security.AccessControl.FileSystemAccessRule((System.Security.Principal.IdentityReference)currentUser, System.Security.AccessControl.FileSystemRights.FullControl, System.Security.AccessControl.InheritanceFlags.ContainerInherit | System.Security.AccessControl.InheritanceFlags.ObjectInherit, System.Security.AccessControl.PropagationFlags.None, System.Security.AccessControl.AccessControlType.Allow);
+                var accessRule = new System.Security.AccessControl.FileSystemAccessRule(currentUser, System.Security.AccessControl.FileSystemRights.FullControl, System.Security.AccessControl.InheritanceFlags.ContainerInherit | System.Security.AccessControl.InheritanceFlags.ObjectInherit, System.Security.AccessControl.PropagationFlags.None, System.Security.AccessControl.AccessControlType.Allow);
                 var dInfo = new DirectoryInfo(this.userdatafolder);
                 var dSecurity = dInfo.GetAccessControl();
                 dSecurity.AddAccessRule(accessRule);
-                dInfo.SetAccessControl((System.Security.AccessControl.DirectorySecurity)(dSecurity));
+                dInfo.SetAccessControl(dSecurity);
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var Ex = ex;
-                Interaction.MsgBox("webview2 error setting access rights at " + this.userdatafolder + "\r\n" + Ex.Message, MsgBoxStyle.OkOnly);
+                Interaction.MsgBox("webview2 error setting access rights at " + this.userdatafolder + "\r\n" + ex.Message, MsgBoxStyle.OkOnly);
                 ProjectData.ClearProjectError();
             }
 
@@ -188,8 +187,7 @@ namespace ZaldeRen
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                var err = ex;
-                Interaction.MsgBox("Unexpected: " + err.Message, MsgBoxStyle.OkOnly);
+                Interaction.MsgBox("Unexpected: " + ex.Message, MsgBoxStyle.OkOnly);
                 ProjectData.ClearProjectError();
             }
         }
@@ -237,8 +235,7 @@ namespace ZaldeRen
                         }
                         // Run the Certificate Store SOLMEREN_GetCert.exe ###########################
 
-                        string path = "";
-                        path = Environment.GetEnvironmentVariable("Temp") + @"\ABC-Deploy";
+                        string path = Environment.GetEnvironmentVariable("Temp") + @"\ABC-Deploy";
                         Directory.CreateDirectory(path);
                         try
                         {
@@ -246,10 +243,9 @@ namespace ZaldeRen
                             if (Tools.FileOrDirExists(path + @"\") == false)
                                 Interaction.MsgBox("SOLMEREN-GetCert.exe, error creating directory: " + path, MsgBoxStyle.OkOnly);
                         }
-                        catch (Exception exx)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exx);
-                            var ex = exx;
+                            ProjectData.SetProjectError(ex);
                             Interaction.MsgBox("SOLMEREN-GetCert.exe, error creating directory: " + path + " " + ex.Message, MsgBoxStyle.OkOnly);
                             ProjectData.ClearProjectError();
                         }
@@ -257,18 +253,18 @@ namespace ZaldeRen
                         {
                             File.Delete(path + @"\ABC-GetCert.Exe");
                         }
-                        catch (Exception exx)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exx);
+                            ProjectData.SetProjectError(ex);
                             ProjectData.ClearProjectError();
                         }
                         try
                         {
                             File.Delete(path + @"\ABC-GetCert.Exe.Config");
                         }
-                        catch (Exception exx)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exx);
+                            ProjectData.SetProjectError(ex);
                             ProjectData.ClearProjectError();
                         }
                         try
@@ -282,10 +278,9 @@ namespace ZaldeRen
                             }
                             resource_write_0.Close();
                         }
-                        catch (Exception exx)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exx);
-                            var ex = exx;
+                            ProjectData.SetProjectError(ex);
                             Interaction.MsgBox("Error writing file: " + path + @"\ABC-GetCert.Exe" + "\r\n" + ex.Message, MsgBoxStyle.OkOnly);
                             ProjectData.ClearProjectError();
                         }
@@ -300,10 +295,9 @@ namespace ZaldeRen
                             }
                             resource_write_0.Close();
                         }
-                        catch (Exception exx)
+                        catch (Exception ex)
                         {
-                            ProjectData.SetProjectError(exx);
-                            var ex = exx;
+                            ProjectData.SetProjectError(ex);
                             Interaction.MsgBox("Error writing file: " + path + @"\ABC-GetCert.Exe.config" + "\r\n" + ex.Message, MsgBoxStyle.OkOnly);
                             ProjectData.ClearProjectError();
                         }
@@ -322,12 +316,10 @@ namespace ZaldeRen
                         this.webw1.CoreWebView2.NavigationCompleted += OnConsoleNavigationCompleted;
                         this.webw1.CoreWebView2.ClientCertificateRequested += Client_Cert_Asked;
                         this.webw1.CoreWebView2.CookieManager.DeleteAllCookies();
-                        webw1.Source = new Uri(Conversions.ToString(Operators.AddObject(Operators.AddObject(Update_Form.The_URL, "/Console?S="), Environment.MachineName)));
-                        webw1.CoreWebView2.Navigate(Conversions.ToString(Operators.AddObject(Operators.AddObject(Update_Form.The_URL, "/Console?S="), Environment.MachineName)));
+                        webw1.Source = new Uri(Update_Form.The_URL + "/Console?S=" + Environment.MachineName);
+                        webw1.CoreWebView2.Navigate(Update_Form.The_URL + "/Console?S=" + Environment.MachineName);
                         DateTime finish = System.DateTime.Now;
-                        TimeSpan sleepTime = System.TimeSpan.FromSeconds(2);
-                        finish = System.DateTime.Now;
-                        sleepTime = System.TimeSpan.FromSeconds(1);
+                        TimeSpan sleepTime = System.TimeSpan.FromSeconds(1);
                         while ((System.DateTime.Now - finish) < sleepTime)
                             Application.DoEvents();
                         this.Controls.Add(this.webw1);
@@ -343,8 +335,7 @@ namespace ZaldeRen
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    var err = ex;
-                    Interaction.MsgBox("Unexpected: " + err.Message, MsgBoxStyle.OkOnly);
+                    Interaction.MsgBox("Unexpected: " + ex.Message, MsgBoxStyle.OkOnly);
                     ProjectData.ClearProjectError();
                 }
             }
@@ -359,8 +350,8 @@ namespace ZaldeRen
                 }
                 certStore.Close();
 
-                webw1.Source = new Uri(Conversions.ToString(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Update_Form.The_URL, "/Enroll?S="), Environment.MachineName), "&D="), Update_Form.My_DomainName), "&T="), Update_Form.Tenant_ID)));
-                webw1.CoreWebView2.Navigate(Conversions.ToString(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Operators.AddObject(Update_Form.The_URL, "/Enroll?S="), Environment.MachineName), "&D="), Update_Form.My_DomainName), "&T="), Update_Form.Tenant_ID)));
+                webw1.Source = new Uri(Update_Form.The_URL + "/Enroll?S=" + Environment.MachineName + "&D=" + Update_Form.My_DomainName + "&T=" + Update_Form.Tenant_ID);
+                webw1.CoreWebView2.Navigate(Update_Form.The_URL + "/Enroll?S=" + Environment.MachineName + "&D=" + Update_Form.My_DomainName + "&T=" + Update_Form.Tenant_ID);
             }
             else
             {
