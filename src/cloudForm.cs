@@ -8,7 +8,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Management;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Principal;
 using System.ServiceProcess;
@@ -92,38 +91,8 @@ namespace ZaldeRen
             this.ResumeLayout(false);
         }
 
-        internal virtual PictureBox Spinner_PictureBox1
-        {
-            get
-            {
-                return this._Spinner_PictureBox1;
-            }
-
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                this._Spinner_PictureBox1 = value;
-            }
-        }
-
-        [AccessedThroughProperty("Spinner_PictureBox1")]
-        private PictureBox _Spinner_PictureBox1;
-        internal virtual Label Spinner_Label
-        {
-            get
-            {
-                return this._Spinner_Label;
-            }
-
-            [MethodImpl(MethodImplOptions.Synchronized)]
-            set
-            {
-                this._Spinner_Label = value;
-            }
-        }
-
-        [AccessedThroughProperty("Spinner_Label")]
-        private Label _Spinner_Label;
+        internal PictureBox Spinner_PictureBox1;
+        internal Label Spinner_Label;
         private IContainer components;
         public string The_URL;
         private Microsoft.Web.WebView2.WinForms.WebView2 webw1;
