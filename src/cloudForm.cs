@@ -239,13 +239,13 @@ namespace ZaldeRen
                         try
                         {
                             using var resource_stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("ZaldeRen.SOLMEREN-GetCert.exe");
-                            using var resource_write_0 = new FileStream(path + @"\ABC-GetCert.Exe", FileMode.Create);
+                            using var file_stream = new FileStream(path + @"\ABC-GetCert.Exe", FileMode.Create);
                             int i0 = checked((int)resource_stream.Length);
                             for (int i = 1; i <= i0; i = checked(i + 1))
                             {
-                                resource_write_0.WriteByte(checked((byte)resource_stream.ReadByte()));
+                                file_stream.WriteByte(checked((byte)resource_stream.ReadByte()));
                             }
-                            resource_write_0.Close();
+                            file_stream.Close();
                         }
                         catch (Exception ex)
                         {
@@ -256,13 +256,13 @@ namespace ZaldeRen
                         try
                         {
                             using var resource_stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("ZaldeRen.SOLMEREN-GetCert.exe.config");
-                            using var resource_write_0 = new FileStream(path + @"\ABC-GetCert.Exe.config", FileMode.Create);
+                            using var file_stream = new FileStream(path + @"\ABC-GetCert.Exe.config", FileMode.Create);
                             int i0 = checked((int)resource_stream.Length);
                             for (int i = 1; i <= i0; i = checked(i + 1))
                             {
-                                resource_write_0.WriteByte(checked((byte)resource_stream.ReadByte()));
+                                file_stream.WriteByte(checked((byte)resource_stream.ReadByte()));
                             }
-                            resource_write_0.Close();
+                            file_stream.Close();
                         }
                         catch (Exception ex)
                         {
@@ -271,8 +271,8 @@ namespace ZaldeRen
                             ProjectData.ClearProjectError();
                         }
 
-                        Tools.ChangeProcessToken ware = new Tools.ChangeProcessToken();
-                        ware.Run_DeElavated_Process(path + @"\ABC-GetCert.Exe", "DUMMY " + QuoteArgument(Tenant_ID) + " " + QuoteArgument(User_Expectation_ID) + " " + Update_Form.My_DomainName + " " + QuoteArgument(Tenant_User_Email));
+                        Tools.ChangeProcessToken processToken = new Tools.ChangeProcessToken();
+                        processToken.Run_DeElavated_Process(path + @"\ABC-GetCert.Exe", "DUMMY " + QuoteArgument(Tenant_ID) + " " + QuoteArgument(User_Expectation_ID) + " " + Update_Form.My_DomainName + " " + QuoteArgument(Tenant_User_Email));
 
                         Update_Form.Tenant_ID = Cloud.Get_Tenant_ID();
 
