@@ -75,7 +75,7 @@ namespace ZaldeRen
             private const uint PROCESS_QUERY_INFORMATION = 0x400;
             private const uint TOKEN_DUPLICATE = 0x2;
             // TOKEN_QUERY | TOKEN_ASSIGN_PRIMARY | TOKEN_DUPLICATE | TOKEN_ADJUST_DEFAULT | TOKEN_ADJUST_SESSIONID
-            private const uint TOKEN_PRIMARY_ACCESS = 0x8 | 0x1 | 0x2 | 0x80 | 0x100;
+            private const uint TOKEN_PRIMARY_ACCESS = 0x8 | 0x1 | TOKEN_DUPLICATE | 0x80 | 0x100;
             private const int SecurityImpersonation = 2;
             private const int TokenPrimary = 1;
             private const uint INFINITE = 0xFFFFFFFF;
